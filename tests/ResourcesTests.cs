@@ -35,12 +35,13 @@ namespace Web.Management.PHP.Tests {
         [Fact]
         public void CultureWithoutResourcesFallsBackToTheNeutralTexts() {
             string neutral = Resources.ResourceManager.GetString("PHPPageTitle", CultureInfo.InvariantCulture);
+            CultureInfo previous = Resources.Culture;
             try {
                 Resources.Culture = new CultureInfo("fr-FR");
                 Assert.Equal(neutral, Resources.PHPPageTitle);
             }
             finally {
-                Resources.Culture = null;
+                Resources.Culture = previous;
             }
         }
 
