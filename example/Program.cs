@@ -8,7 +8,8 @@ namespace Web.Management.PHP.Example {
             Console.WriteLine(Resources.PHPPageDescription);
             Console.WriteLine(Resources.ConfigIssueDateTimeZoneNotSet);
             Console.WriteLine(Resources.ConfigIssueDateTimeZoneRecommend);
-            Console.WriteLine("PHPLogo32: {0}x{1}", Resources.PHPLogo32.Width, Resources.PHPLogo32.Height);
+            var logo = Resources.PHPLogo32;
+            Console.WriteLine("PHPLogo32: {0}x{1}", logo.Width, logo.Height);
 
             Resources.Culture = new CultureInfo("fr-FR");
             Console.WriteLine("fr-FR: {0}", Resources.RuntimeLimitsPageTitle);
